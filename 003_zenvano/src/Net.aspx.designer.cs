@@ -1,0 +1,8 @@
+namespace zenvano
+{
+    public partial class Net
+    {
+        protected global::System.Web.UI.WebControls.DataList DataList1;
+        protected global::System.Web.UI.WebControls.ObjectDataSource ObjectDataSource1;
+    }
+}

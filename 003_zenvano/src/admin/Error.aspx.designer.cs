@@ -1,0 +1,7 @@
+namespace zenvano.admin
+{
+    public partial class Error
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}
