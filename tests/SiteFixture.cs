@@ -43,6 +43,14 @@ namespace zenvano.Tests
             }
         }
 
+        /// <summary>A browser logged in at admin/index.aspx as the seeded admin.</summary>
+        public Browser Admin()
+        {
+            Browser b = new Browser(Url);
+            b.Post("admin/index.aspx", b.Get("admin/index.aspx"), new Dictionary<string, string> { { "txtname", "admin" }, { "txtpass", "admin" }, { "btnlogin", "登录" } });
+            return b;
+        }
+
         private static void Copy(string from, string to)
         {
             Directory.CreateDirectory(to);
