@@ -68,8 +68,8 @@ namespace zenvano.admin
                     {
                         String FilePath = "";
                         FilePath = fsinfos[i].FullName.ToLower();
-                        FilePath = FilePath.Substring(FilePath.LastIndexOf("myflie\\"));
-                        FilePath = "../" + FilePath.Replace("\\", "/");  //将“\”替换为"/“
+                        FilePath = FilePath.Substring(FilePath.LastIndexOf("myflie" + Path.DirectorySeparatorChar));
+                        FilePath = "../" + FilePath.Replace(Path.DirectorySeparatorChar, '/');  //将目录分隔符替换为"/“
                         //将每一个文件源路径记录下来
                         File_List = File_List + FilePath + ",";
                     }

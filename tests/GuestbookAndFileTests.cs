@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using ixdaTro;
+using selvaZa;
+using Xunit;
+
+namespace zenvano.Tests
+{
+    /// <summary>Guestbook moderation and the file manager.</summary>
+    [Collection("site")]
+    public class GuestbookAndFileTests
+    {
+        private readonly SiteFixture site;
+
+        public GuestbookAndFileTests(SiteFixture site) { this.site = site; }
+
+        private static string Click(Browser b, string html, string after, string button)
+        {
+            string target = Regex.Match(html.Substring(html.IndexOf(after)), @"GridView1\$ctl\d+\$" + button).Value;
+            return b.Post("admin/Manager.aspx", html, new Dictionary<string, string> { { "__EVENTTARGET", target }, { "__EVENTARGUMENT", "" } });
+        }
+
+        [Fact]
+        public void Manager_lists_replies_to_and_deletes_a_message()
+        {
+            string name = "guest " + Guid.NewGuid();
+            MessageManager.insert(new Message { MName = name, MEmail = "g@example.com", MConter = "你好" });
+            int mid = MessageManager.select().Single(m => m.MName == name).MID;
+            Browser b = site.Admin();
+            string html = b.Get("admin/Manager.aspx");
+            Assert.Contains(name, html);
+
+            html = Click(b, html, name, "LinkButton1");
+            Assert.Contains(">" + mid + "</span>", html);
+            b.Post("admin/Manager.aspx", html, new Dictionary<string, string> { { "txtconter", "谢谢" }, { "Button1", "回复" } });
+            Assert.Equal(HttpStatusCode.Found, b.Last.StatusCode);
+            Assert.Equal("谢谢", MessageManager.select().Single(m => m.MID == mid).RConter);
+
+            Click(b, b.Get("admin/Manager.aspx"), name, "LinkButton2");
+            Assert.DoesNotContain(MessageManager.select(), m => m.MID == mid);
+        }
+
+        [Fact]
+        public void Uploaded_file_is_listed_with_its_size_and_deleted()
+        {
+            string name = Guid.NewGuid().ToString("N") + ".txt";
+            Browser b = site.Admin();
+            string html = b.Post("admin/Fileadd.aspx", b.Get("admin/Fileadd.aspx"), new Dictionary<string, string> { { "UploadBtntop", "上传" } },
+                Tuple.Create("InputFile", name, new byte[2500]));
+            Assert.Contains("上传成功", html);
+            string path = Path.Combine(site.Root, "myflie", name);
+            Assert.True(File.Exists(path));
+
+            html = b.Get("admin/File.aspx");
+            Assert.Matches("href=\"../myflie/" + name + "\"[^>]*>" + name + "</a>(.|\\s)*?2KB", html);
+            string box = Regex.Matches(html.Substring(0, html.IndexOf(name)), @"gridFileList\$ctl\d+\$chkDel").Cast<Match>().Last().Value;
+            b.Post("admin/File.aspx", html, new Dictionary<string, string> { { box, "on" }, { "btnDel", "删除选中" } });
+            Assert.False(File.Exists(path));
+        }
+
+        [Fact]
+        public void Fileadd_without_a_file_says_so()
+        {
+            Browser b = site.Admin();
+            Assert.Contains("alert('文件路径不能为空')", b.Post("admin/Fileadd.aspx", b.Get("admin/Fileadd.aspx"), new Dictionary<string, string> { { "UploadBtntop", "上传" } }));
+        }
+    }
+}
