@@ -19,12 +19,6 @@ namespace zenvano.Tests
 
         public GuestbookAndFileTests(SiteFixture site) { this.site = site; }
 
-        private static string Click(Browser b, string html, string after, string button)
-        {
-            string target = Regex.Match(html.Substring(html.IndexOf(after)), @"GridView1\$ctl\d+\$" + button).Value;
-            return b.Post("admin/Manager.aspx", html, new Dictionary<string, string> { { "__EVENTTARGET", target }, { "__EVENTARGUMENT", "" } });
-        }
-
         [Fact]
         public void Manager_lists_replies_to_and_deletes_a_message()
         {
@@ -35,13 +29,13 @@ namespace zenvano.Tests
             string html = b.Get("admin/Manager.aspx");
             Assert.Contains(name, html);
 
-            html = Click(b, html, name, "LinkButton1");
+            html = b.PostBack("admin/Manager.aspx", html, name, @"GridView1\$ctl\d+\$LinkButton1");
             Assert.Contains(">" + mid + "</span>", html);
             b.Post("admin/Manager.aspx", html, new Dictionary<string, string> { { "txtconter", "谢谢" }, { "Button1", "回复" } });
             Assert.Equal(HttpStatusCode.Found, b.Last.StatusCode);
             Assert.Equal("谢谢", MessageManager.select().Single(m => m.MID == mid).RConter);
 
-            Click(b, b.Get("admin/Manager.aspx"), name, "LinkButton2");
+            b.PostBack("admin/Manager.aspx", b.Get("admin/Manager.aspx"), name, @"GridView1\$ctl\d+\$LinkButton2");
             Assert.DoesNotContain(MessageManager.select(), m => m.MID == mid);
         }
 

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Text.RegularExpressions;
 using ixdaTro;
 using selvaZa;
 using Xunit;
@@ -29,14 +28,6 @@ namespace zenvano.Tests
             string title = "post " + Guid.NewGuid();
             BlogManager.insert(new Blog { Btitle = title, Bauthor = "a", Burl = "u", Bconter = "c", Bimage = "admin/images/TX/old.gif", TID = tid });
             return BlogManager.select(title).Single();
-        }
-
-        /// <summary>Posts back the LinkButton with that id in the item that shows the post's title.</summary>
-        private static string Command(Browser b, string page, Blog blog, string button)
-        {
-            string html = b.Get(page);
-            string target = Regex.Match(html.Substring(html.IndexOf(blog.Btitle)), @"DataList1\$ctl\d+\$" + button).Value;
-            return b.Post(page, html, new Dictionary<string, string> { { "__EVENTTARGET", target }, { "__EVENTARGUMENT", "" } });
         }
 
         [Theory]
@@ -75,7 +66,7 @@ namespace zenvano.Tests
             string html = b.Get("admin/VideoEdit.aspx");
             Assert.Contains(video.Btitle, html);
             Assert.DoesNotContain(download.Btitle, html);
-            Assert.Contains("alert('删除成功')", Command(b, "admin/VideoEdit.aspx", video, "LinkButton2"));
+            Assert.Contains("alert('删除成功')", b.PostBack("admin/VideoEdit.aspx", html, video.Btitle, @"DataList1\$ctl\d+\$LinkButton2"));
             Assert.Empty(BlogManager.id(video.BID));
         }
 
@@ -84,7 +75,7 @@ namespace zenvano.Tests
         {
             Blog download = Add(7);
             Browser b = new Browser(site.Url);
-            Command(b, "admin/DownloadEdit.aspx", download, "LinkButton1");
+            b.PostBack("admin/DownloadEdit.aspx", b.Get("admin/DownloadEdit.aspx"), download.Btitle, @"DataList1\$ctl\d+\$LinkButton1");
             Assert.Equal(HttpStatusCode.Found, b.Last.StatusCode);
             Assert.EndsWith("admin/BlogEditX.aspx?id=" + download.BID + "&tid=7", b.Last.Headers.Location.ToString());
         }

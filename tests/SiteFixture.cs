@@ -102,6 +102,13 @@ namespace zenvano.Tests
             return Read(http.PostAsync(page, body).Result);
         }
 
+        /// <summary>Posts back the first control named by the pattern after the given text, as its link does.</summary>
+        public string PostBack(string page, string html, string after, string pattern)
+        {
+            string target = Regex.Match(html.Substring(html.IndexOf(after)), pattern).Value;
+            return Post(page, html, new Dictionary<string, string> { { "__EVENTTARGET", target }, { "__EVENTARGUMENT", "" } });
+        }
+
         private string Read(HttpResponseMessage response)
         {
             Last = response;
