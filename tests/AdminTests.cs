@@ -19,18 +19,16 @@ namespace zenvano.Tests
         [Fact]
         public void Wrong_password_sets_no_session_and_says_so()
         {
-            Browser b = new Browser(site.Url);
-            string html = b.Post("admin/index.aspx", b.Get("admin/index.aspx"), new Dictionary<string, string> { { "txtname", "admin" }, { "txtpass", "wrong" }, { "btnlogin", "登录" } });
+            Browser b = site.Login("admin/index.aspx", "wrong");
             Assert.Equal(HttpStatusCode.OK, b.Last.StatusCode);
-            Assert.Contains("alert('用户名或密码错误')", html);
+            Assert.Contains("alert('用户名或密码错误')", b.Last.Content.ReadAsStringAsync().Result);
             Assert.Contains("alert('请登录')", b.Get("admin/user.aspx"));
         }
 
         [Fact]
         public void Login_redirects_to_the_url_and_the_profile_shows_the_user()
         {
-            Browser b = new Browser(site.Url);
-            b.Post("admin/index.aspx?url=user.aspx", b.Get("admin/index.aspx?url=user.aspx"), new Dictionary<string, string> { { "txtname", "admin" }, { "txtpass", "admin" }, { "btnlogin", "登录" } });
+            Browser b = site.Login("admin/index.aspx?url=user.aspx", "admin");
             Assert.Equal(HttpStatusCode.Found, b.Last.StatusCode);
             Assert.EndsWith("admin/user.aspx", b.Last.Headers.Location.ToString());
             Assert.Contains("value=\"admin\"", b.Get("admin/user.aspx"));

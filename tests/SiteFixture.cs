@@ -43,12 +43,18 @@ namespace zenvano.Tests
             }
         }
 
-        /// <summary>A browser logged in at admin/index.aspx as the seeded admin.</summary>
-        public Browser Admin()
+        /// <summary>A browser that has posted admin/index.aspx (with that query) as admin with that password.</summary>
+        public Browser Login(string page, string pass)
         {
             Browser b = new Browser(Url);
-            b.Post("admin/index.aspx", b.Get("admin/index.aspx"), new Dictionary<string, string> { { "txtname", "admin" }, { "txtpass", "admin" }, { "btnlogin", "登录" } });
+            b.Post(page, b.Get(page), new Dictionary<string, string> { { "txtname", "admin" }, { "txtpass", pass }, { "btnlogin", "登录" } });
             return b;
+        }
+
+        /// <summary>A browser logged in as the seeded admin.</summary>
+        public Browser Admin()
+        {
+            return Login("admin/index.aspx", "admin");
         }
 
         private static void Copy(string from, string to)
