@@ -42,7 +42,7 @@ namespace zenvano.Tests
         [Fact]
         public void Uploaded_file_is_listed_with_its_size_and_deleted()
         {
-            string name = Guid.NewGuid().ToString("N") + ".txt";
+            string name = "Up" + Guid.NewGuid().ToString("N") + ".TXT";
             Browser b = site.Admin();
             string html = b.Post("admin/Fileadd.aspx", b.Get("admin/Fileadd.aspx"), new Dictionary<string, string> { { "UploadBtntop", "上传" } },
                 Tuple.Create("InputFile", name, new byte[2500]));

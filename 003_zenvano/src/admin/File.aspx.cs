@@ -67,7 +67,7 @@ namespace zenvano.admin
                     if (checkFileType(fsinfos[i].Extension))//判断文件扩展名是否合法
                     {
                         String FilePath = "";
-                        FilePath = fsinfos[i].FullName.ToLower();
+                        FilePath = fsinfos[i].FullName;
                         FilePath = FilePath.Substring(FilePath.LastIndexOf("myflie" + Path.DirectorySeparatorChar));
                         FilePath = "../" + FilePath.Replace(Path.DirectorySeparatorChar, '/');  //将目录分隔符替换为"/“
                         //将每一个文件源路径记录下来
