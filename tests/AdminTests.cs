@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Text;
 using ixdaTro;
@@ -22,7 +23,7 @@ namespace zenvano.Tests
             Browser b = site.Login("admin/index.aspx", "wrong");
             Assert.Equal(HttpStatusCode.OK, b.Last.StatusCode);
             Assert.Contains("alert('用户名或密码错误')", b.Last.Content.ReadAsStringAsync().Result);
-            Assert.Contains("alert('请登录')", b.Get("admin/user.aspx"));
+            Assert.Contains("alert('请登录');location.href='index.aspx?url=user.aspx'", b.Get("admin/user.aspx"));
         }
 
         [Fact]
@@ -41,6 +42,7 @@ namespace zenvano.Tests
             Users before = UserManager.select()[0];
             string html = b.Post("admin/user.aspx", b.Get("admin/user.aspx"), new Dictionary<string, string> { { "txtToName", "新名字" }, { "btnbc", "保存" } });
             Assert.Contains("修改成功", html);
+            Assert.Contains("value=\"新名字\"", b.Get("admin/user.aspx"));
             Users after = UserManager.select(before.UID)[0];
             UserManager.update(before);
             Assert.Equal("新名字", after.UName);
@@ -59,6 +61,18 @@ namespace zenvano.Tests
             IndexManager.update(before);
             Assert.Equal("新标题", after.title);
             Assert.Equal(before.bgMusic, after.bgMusic);
+        }
+
+        [Fact]
+        public void Top_image_upload_needs_a_login_and_takes_an_upper_case_extension()
+        {
+            Browser b = site.Admin();
+            string form = b.Get("admin/WebInfo.aspx"), images = Path.Combine(site.Root, "images");
+            Dictionary<string, string> upload = new Dictionary<string, string> { { "UploadBtntop", "上传" } };
+            int files = Directory.GetFiles(images).Length;
+            Assert.Contains("location.href='index.aspx?url=WebInfo.aspx'", new Browser(site.Url).Post("admin/WebInfo.aspx", form, upload, Tuple.Create("InputFile", "top.gif", Encoding.ASCII.GetBytes("GIF89a"))));
+            Assert.Equal(files, Directory.GetFiles(images).Length);
+            Assert.Matches("<img id=\"Image1\" src=\"../images/\\d+\\.gif\"", b.Post("admin/WebInfo.aspx", form, upload, Tuple.Create("InputFile", "TOP.GIF", Encoding.ASCII.GetBytes("GIF89a"))));
         }
 
         [Fact]

@@ -42,7 +42,7 @@ namespace zenvano.Tests
         [Fact]
         public void Uploaded_file_is_listed_with_its_size_and_deleted()
         {
-            string name = "Up" + Guid.NewGuid().ToString("N") + ".TXT";
+            string name = "Up" + Guid.NewGuid().ToString("N") + ",x.TXT";
             Browser b = site.Admin();
             string html = b.Post("admin/Fileadd.aspx", b.Get("admin/Fileadd.aspx"), new Dictionary<string, string> { { "UploadBtntop", "上传" } },
                 Tuple.Create("InputFile", name, new byte[2500]));
@@ -52,16 +52,43 @@ namespace zenvano.Tests
 
             html = b.Get("admin/File.aspx");
             Assert.Matches("href=\"../myflie/" + name + "\"[^>]*>" + name + "</a>(.|\\s)*?2KB", html);
-            string box = Regex.Matches(html.Substring(0, html.IndexOf(name)), @"gridFileList\$ctl\d+\$chkDel").Cast<Match>().Last().Value;
-            b.Post("admin/File.aspx", html, new Dictionary<string, string> { { box, "on" }, { "btnDel", "删除选中" } });
+            b.Post("admin/File.aspx", html, new Dictionary<string, string> { { Box(html, name), "on" }, { "btnDel", "删除选中" } });
             Assert.False(File.Exists(path));
         }
 
+        private static string Box(string html, string name)
+        {
+            return Regex.Matches(html.Substring(0, html.IndexOf(name)), @"gridFileList\$ctl\d+\$chkDel").Cast<Match>().Last().Value;
+        }
+
         [Fact]
-        public void Fileadd_without_a_file_says_so()
+        public void Visitor_without_login_is_sent_to_login_and_neither_uploads_nor_deletes()
+        {
+            string name = "Keep" + Guid.NewGuid().ToString("N") + ".txt", path = Path.Combine(site.Root, "myflie", name);
+            File.WriteAllText(path, "keep");
+            string list = site.Admin().Get("admin/File.aspx");
+            Browser anon = new Browser(site.Url);
+            string html = anon.Get("admin/File.aspx");
+            Assert.Contains("location.href='index.aspx?url=File.aspx'", html);
+            Assert.DoesNotContain(name, html);
+            anon.Post("admin/File.aspx", list, new Dictionary<string, string> { { Box(list, name), "on" }, { "btnDel", "删除选中" } });
+            Assert.True(File.Exists(path));
+
+            string upload = "Anon" + Guid.NewGuid().ToString("N") + ".txt";
+            html = anon.Post("admin/Fileadd.aspx", anon.Get("admin/Fileadd.aspx"), new Dictionary<string, string> { { "UploadBtntop", "上传" } }, Tuple.Create("InputFile", upload, new byte[10]));
+            Assert.Contains("location.href='index.aspx?url=Fileadd.aspx'", html);
+            Assert.False(File.Exists(Path.Combine(site.Root, "myflie", upload)));
+        }
+
+        [Fact]
+        public void Fileadd_refuses_no_file_and_a_page_the_server_runs()
         {
             Browser b = site.Admin();
             Assert.Contains("alert('文件路径不能为空')", b.Post("admin/Fileadd.aspx", b.Get("admin/Fileadd.aspx"), new Dictionary<string, string> { { "UploadBtntop", "上传" } }));
+            string name = "Page" + Guid.NewGuid().ToString("N") + ".aspx";
+            Assert.Contains("alert('不能上传该类型的文件')", b.Post("admin/Fileadd.aspx", b.Get("admin/Fileadd.aspx"), new Dictionary<string, string> { { "UploadBtntop", "上传" } },
+                Tuple.Create("InputFile", name, Encoding.ASCII.GetBytes("<%= 1 %>"))));
+            Assert.False(File.Exists(Path.Combine(site.Root, "myflie", name)));
         }
     }
 }

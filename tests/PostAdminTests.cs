@@ -37,7 +37,7 @@ namespace zenvano.Tests
         public void Add_page_stores_a_post_of_its_type_with_the_picture(string page, int tid)
         {
             Browser b = new Browser(site.Url);
-            string html = b.Post(page, b.Get(page), new Dictionary<string, string> { { "UploadBtnadd", "上传" } }, Picture("p.gif"));
+            string html = b.Post(page, b.Get(page), new Dictionary<string, string> { { "UploadBtnadd", "上传" } }, Picture("P.GIF"));
             string title = "add " + Guid.NewGuid();
             html = b.Post(page, html, new Dictionary<string, string> { { "txttitle", title }, { "txtzuozhe", "作者" }, { "txturl", "http://x.example/" }, { "txtconter", "内容" }, { "btnadd", "添加" } });
             Assert.Contains("alert('添加成功')", html);
@@ -50,11 +50,13 @@ namespace zenvano.Tests
             Assert.True(File.Exists(Path.Combine(site.Root, blog.Bimage)));
         }
 
-        [Fact]
-        public void Upload_with_a_wrong_extension_is_refused()
+        [Theory]
+        [InlineData("p.txt")]
+        [InlineData("p")]
+        public void Upload_with_a_wrong_extension_is_refused(string name)
         {
             Browser b = new Browser(site.Url);
-            string html = b.Post("admin/BlogAdd.aspx", b.Get("admin/BlogAdd.aspx"), new Dictionary<string, string> { { "UploadBtnadd", "上传" } }, Picture("p.txt"));
+            string html = b.Post("admin/BlogAdd.aspx", b.Get("admin/BlogAdd.aspx"), new Dictionary<string, string> { { "UploadBtnadd", "上传" } }, Picture(name));
             Assert.Contains("alert('图片格式有误", html);
         }
 

@@ -28,6 +28,7 @@ namespace zenvano.admin
 
             if (r > 0)
             {
+                Session["ImageUrl"] = null;
                 Response.Write("<script>alert('添加成功')</script>");
             }
             else
@@ -46,12 +47,12 @@ namespace zenvano.admin
             {
 
                 int i = str.LastIndexOf(".");
-                filemType = str.Substring(i);
+                filemType = i < 0 ? "" : str.Substring(i).ToLowerInvariant();
                 filename = System.DateTime.Now.Ticks.ToString() + filemType;
             }
             else
             {
-                Response.Write("<script>alert('请选择需要上传的文件');location.href('BlogAdd.aspx')</script>");
+                Response.Write("<script>alert('请选择需要上传的文件');location.href='BlogAdd.aspx'</script>");
             }
             if (filemType == ".jpg" || filemType == ".gif" || filemType == ".png" || filemType == ".bmp")
             {
@@ -75,7 +76,7 @@ namespace zenvano.admin
             }
             else
             {
-                Response.Write("<script>alert('图片格式有误,请重新选择');location.href('BlogAdd.aspx')</script>");
+                Response.Write("<script>alert('图片格式有误,请重新选择');location.href='BlogAdd.aspx'</script>");
 
             }
         }

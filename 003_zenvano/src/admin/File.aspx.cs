@@ -18,12 +18,13 @@ namespace zenvano.admin
         protected string File_List = "";
         protected void Page_Load(object sender, System.EventArgs e)
         {
-            if (!IsPostBack)
+            if (!IsPostBack || Session["user"] == null)
             {
                 if (Session["user"] == null)
                 {
                     String url = "File.aspx";
-                    Response.Write("<script>alert('登录超时,请重新登录');location.href('index.aspx?url=" + url + "')</script>");
+                    Response.Write("<script>alert('登录超时,请重新登录');location.href='index.aspx?url=" + url + "'</script>");
+                    Response.End();
                 }
 
                 if (System.IO.File.Exists(Server.MapPath("url.aspx")))
@@ -71,7 +72,7 @@ namespace zenvano.admin
                         FilePath = FilePath.Substring(FilePath.LastIndexOf("myflie" + Path.DirectorySeparatorChar));
                         FilePath = "../" + FilePath.Replace(Path.DirectorySeparatorChar, '/');  //将目录分隔符替换为"/“
                         //将每一个文件源路径记录下来
-                        File_List = File_List + FilePath + ",";
+                        File_List = File_List + FilePath + "|";
                     }
                 }
             }
@@ -89,9 +90,9 @@ namespace zenvano.admin
             dt.Columns.Add(new DataColumn("FilePath", typeof(string)));
             dt.Columns.Add(new DataColumn("FileName", typeof(string)));
             dt.Columns.Add(new DataColumn("FileLength", typeof(string)));
-            dt.Columns.Add(new DataColumn("FileLastWriteTime", typeof(string)));
+            dt.Columns.Add(new DataColumn("FileLastWriteTime", typeof(DateTime)));
 
-            string[] temp = File_List.Split(',');
+            string[] temp = File_List.Split('|');
             for (int i = 0; i < temp.Length; i++)
             {
                 if (temp[i].Trim() != "")
@@ -151,7 +152,9 @@ namespace zenvano.admin
                 }
             }
             catch
-            { }
+            {
+                Response.Write("<script>alert('删除失败')</script>");
+            }
             BindGrid();//删除后刷新GridView列表
         }
 

@@ -15,7 +15,8 @@ namespace zenvano.admin
             if (Session["user"] == null)
             {
                 String url = "Fileadd.aspx";
-                Response.Write("<script>alert('登录超时,请重新登录');location.href('index.aspx?url=" + url + "')</script>");
+                Response.Write("<script>alert('登录超时,请重新登录');location.href='index.aspx?url=" + url + "'</script>");
+                Response.End();
             }
             if (System.IO.File.Exists(Server.MapPath("url.aspx")))
             {
@@ -51,6 +52,13 @@ namespace zenvano.admin
                         if (filename == "" || !savePath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase))
                         {
                             Response.Write("<script>alert('上传错误,文件路径有误,找不到指定文件')</script>");
+                            return;
+                        }
+                        //服务器会执行的文件类型不保存到网站目录
+                        string[] scriptTypes = { ".aspx", ".ashx", ".asmx", ".svc", ".rem", ".soap", ".xamlx", ".xoml", ".config", ".asp", ".asa", ".cshtml", ".vbhtml" };
+                        if (Array.IndexOf(scriptTypes, System.IO.Path.GetExtension(savePath).ToLowerInvariant()) >= 0)
+                        {
+                            Response.Write("<script>alert('不能上传该类型的文件')</script>");
                             return;
                         }
                         InputFile.PostedFile.SaveAs(savePath);

@@ -30,13 +30,13 @@ namespace zenvano.admin
             {
                 //得到上传文件的扩展名
                 int my_filename = my_FileName.LastIndexOf(".");
-                FileName0 = my_FileName.Substring(my_filename);
+                FileName0 = my_filename < 0 ? "" : my_FileName.Substring(my_filename).ToLowerInvariant();
                 //根据系统时间设置文件名
                 TimeName = DateTime.Now.Ticks.ToString() + FileName0;
             }
             else
             {
-                Response.Write("<script>alert('请选择需要上传的文件');location.href('BlogAdd.aspx')</script>");
+                Response.Write("<script>alert('请选择需要上传的文件');location.href='BlogAdd.aspx'</script>");
             }
             //根据上传文件扩展名进行条件判断,上传相应的文件格式
             if (FileName0 == ".jpg" || FileName0 == ".gif" || FileName0 == ".png" || FileName0 == ".bmp")//判断文件名是否符合图片格式
@@ -65,7 +65,7 @@ namespace zenvano.admin
             }
             else
             {
-                Response.Write("<script>alert('图片格式有误,请重新选择');location.href('BlogAdd.aspx')</script>");
+                Response.Write("<script>alert('图片格式有误,请重新选择');location.href='BlogAdd.aspx'</script>");
             }
         }
         #endregion
@@ -84,6 +84,7 @@ namespace zenvano.admin
             int row = BlogManager.insert(blog);
             if (row > 0)
             {
+                Session["ImageUrl"] = null;
                 Response.Write("<script>alert('添加成功')</script>");
             }
             else {

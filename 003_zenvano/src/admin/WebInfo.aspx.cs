@@ -17,12 +17,13 @@ namespace zenvano.admin
         #region 页面加载事件
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!IsPostBack)
+            if (!IsPostBack || Session["user"] == null)
             {
                 if (Session["user"] == null)
                 {
                     string pageN = "WebInfo.aspx";
-                    Response.Write("<script>alert('登录超时,请重新登录');location.href('index.aspx?url=" + pageN + "')</script>");
+                    Response.Write("<script>alert('登录超时,请重新登录');location.href='index.aspx?url=" + pageN + "'</script>");
+                    Response.End();
                 }
                 else
                 {
@@ -55,21 +56,21 @@ namespace zenvano.admin
                     //网站描述
                     txtwebconter.Text = index.remark;
                     //顶部图片
-                    Image1.ImageUrl = "~/" + index.bgTop;
+                    Image1.ImageUrl = index.bgTop.Contains("://") ? index.bgTop : "~/" + index.bgTop;
                     //背景图片
-                    Image2.ImageUrl = "~/" + index.bgImage;
+                    Image2.ImageUrl = index.bgImage.Contains("://") ? index.bgImage : "~/" + index.bgImage;
                     //ico
-                    Image4.ImageUrl = "~/" + index.ico;
+                    Image4.ImageUrl = index.ico.Contains("://") ? index.ico : "~/" + index.ico;
                    
                 }
                 else
                 {
-                    Response.Write("<script>alert('数据库出错,系统崩溃,请联系QQ：123456789');location.href('http://www.site.example')</script>");
+                    Response.Write("<script>alert('数据库出错,系统崩溃,请联系QQ：123456789');location.href='http://www.site.example'</script>");
                 }
             }
             else
             {
-                Response.Write("<script>alert('登录超时,请重新登录');location.href('index.aspx')</script>");
+                Response.Write("<script>alert('登录超时,请重新登录');location.href='index.aspx'</script>");
             }
             
         }
@@ -88,7 +89,7 @@ namespace zenvano.admin
             {
                 //得到上传文件的扩展名
                 int my_filename = my_FileName.LastIndexOf(".");
-                FileName0 = my_FileName.Substring(my_filename);
+                FileName0 = my_filename < 0 ? "" : my_FileName.Substring(my_filename).ToLowerInvariant();
                 //根据系统时间设置文件名
                 TimeName = DateTime.Now.Ticks.ToString() + FileName0;
             }
@@ -117,7 +118,7 @@ namespace zenvano.admin
             }
             else
             {
-                Response.Write("<script>alert('顶部图片格式有误');location.href('webInfo.aspx')</script>");
+                Response.Write("<script>alert('顶部图片格式有误');location.href='webInfo.aspx'</script>");
             }
 
         }
@@ -135,7 +136,7 @@ namespace zenvano.admin
             {
                 //得到上传文件的扩展名
                 int my_filename = my_FileName.LastIndexOf(".");
-                FileName0 = my_FileName.Substring(my_filename);
+                FileName0 = my_filename < 0 ? "" : my_FileName.Substring(my_filename).ToLowerInvariant();
                 //根据系统时间设置文件名
                 TimeName = DateTime.Now.Ticks.ToString() + FileName0;
             }
@@ -167,7 +168,7 @@ namespace zenvano.admin
             }
             else
             {
-                Response.Write("<script>alert('背景图片格式有误');location.href('webInfo.aspx')</script>");
+                Response.Write("<script>alert('背景图片格式有误');location.href='webInfo.aspx'</script>");
             }
         }
         #endregion
@@ -184,7 +185,7 @@ namespace zenvano.admin
             {
                 //得到上传文件的扩展名
                 int my_filename = my_FileName.LastIndexOf(".");
-                FileName0 = my_FileName.Substring(my_filename);
+                FileName0 = my_filename < 0 ? "" : my_FileName.Substring(my_filename).ToLowerInvariant();
                 //根据系统时间设置文件名
                 TimeName = DateTime.Now.Ticks.ToString() + FileName0;
             }
@@ -214,7 +215,7 @@ namespace zenvano.admin
             }
             else
             {
-                Response.Write("<script>alert('背景音乐格式有误');location.href('webInfo.aspx')</script>");
+                Response.Write("<script>alert('背景音乐格式有误');location.href='webInfo.aspx'</script>");
             }
 
         }
@@ -286,7 +287,7 @@ namespace zenvano.admin
             {
                 //得到上传文件的扩展名
                 int my_filename = my_FileName.LastIndexOf(".");
-                FileName0 = my_FileName.Substring(my_filename);
+                FileName0 = my_filename < 0 ? "" : my_FileName.Substring(my_filename).ToLowerInvariant();
                 //根据系统时间设置文件名
                 TimeName = DateTime.Now.Ticks.ToString() + FileName0;
             }
@@ -316,7 +317,7 @@ namespace zenvano.admin
             }
             else
             {
-                Response.Write("<script>alert('地址栏图标格式有误');location.href('webInfo.aspx')</script>");
+                Response.Write("<script>alert('地址栏图标格式有误');location.href='webInfo.aspx'</script>");
             }
         }
         #endregion
@@ -398,17 +399,17 @@ namespace zenvano.admin
                 if (row > 0)
                 {
                     //提示修改成功
-                    Response.Write("<script>alert('修改成功');location.href('right.aspx')</script>");
+                    Response.Write("<script>alert('修改成功');location.href='right.aspx'</script>");
                 }
                 else
                 {
-                    Response.Write("<script>alert('修改失败,请稍后再试');location.href('WebInfo.aspx')</script>");
+                    Response.Write("<script>alert('修改失败,请稍后再试');location.href='WebInfo.aspx'</script>");
                 }
             }
             else
             {
                 string pageN = "WebInfo.aspx";
-                Response.Write("<script>alert('登录超时,请重新登录');location.href('index.aspx?url=" + pageN + "')</script>");
+                Response.Write("<script>alert('登录超时,请重新登录');location.href='index.aspx?url=" + pageN + "'</script>");
             }
         }
         #endregion

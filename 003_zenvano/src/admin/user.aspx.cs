@@ -15,12 +15,13 @@ namespace zenvano.admin
         #region 页面加载事件
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!IsPostBack)
+            if (!IsPostBack || Session["user"] == null)
             {
                 if (Session["user"] == null)
                 {
                     string pageN = "user.aspx";
-                    Response.Write("<script>alert('请登录');location.href('index.aspx?url="+pageN+"')</script>");
+                    Response.Write("<script>alert('请登录');location.href='index.aspx?url="+pageN+"'</script>");
+                    Response.End();
                 }
                 else
                 {
@@ -50,7 +51,7 @@ namespace zenvano.admin
             }
             else
             {
-                Response.Write("<script>alert('系统出错');location.href('Error.aspx')</script>");
+                Response.Write("<script>alert('系统出错');location.href='Error.aspx'</script>");
             }
         }
 
@@ -67,7 +68,7 @@ namespace zenvano.admin
             {
                 //得到上传文件的扩展名
                 int my_filename =my_FileName.LastIndexOf(".");
-                FileName0 = my_FileName.Substring(my_filename);
+                FileName0 = my_filename < 0 ? "" : my_FileName.Substring(my_filename).ToLowerInvariant();
                 //根据系统时间设置文件名
                 TimeName = DateTime.Now.Ticks.ToString() + FileName0;
             }
@@ -96,7 +97,7 @@ namespace zenvano.admin
             }
             else
             {
-                Response.Write("<script>alert('图片格式有误');location.href('user.aspx')</script>");
+                Response.Write("<script>alert('图片格式有误');location.href='user.aspx'</script>");
             }
         }
         #endregion
@@ -134,13 +135,14 @@ namespace zenvano.admin
                 int row = UserManager.update(users);
                 if (row > 0)
                 {
-                    Response.Write("<script>alert('修改成功');location.href('right.aspx')</script>");
+                    Session["user"] = users;
+                    Response.Write("<script>alert('修改成功');location.href='right.aspx'</script>");
                 }
             }
             else
             {
                 string pageN = "user.aspx";
-                Response.Write("<script>alert('请登录');location.href('index.aspx?url=" + pageN + "')</script>");
+                Response.Write("<script>alert('请登录');location.href='index.aspx?url=" + pageN + "'</script>");
             }
             
         }
