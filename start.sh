@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
 # Serves the site on 127.0.0.1 with fastcgi-mono-server4 behind nginx until it is stopped.
-# Usage: start.sh [web root, default 003_zenvano/src] [port, default 8080]. It does not build.
+# Usage: start.sh [web root, default zenvano] [port, default 8080]. It does not build.
 set -eu
-root=$(cd "${1:-$(dirname "$0")/003_zenvano/src}" && pwd)
+root=$(cd "${1:-$(dirname "$0")/zenvano}" && pwd)
 port=${2:-8080}
 run=$(mktemp -d)
 [ -f "$root/App_Data/zenvano.db" ] || sqlite3 "$root/App_Data/zenvano.db" < "$root/App_Data/schema.sql"

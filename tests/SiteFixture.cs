@@ -26,7 +26,7 @@ namespace zenvano.Tests
             string repo = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(repo, "start.sh"))) repo = Path.GetDirectoryName(repo);
             Root = Path.Combine(Path.GetTempPath(), "zenvano-" + Guid.NewGuid().ToString("N"));
-            Copy(Path.Combine(repo, "003_zenvano", "src"), Root);
+            Copy(Path.Combine(repo, "zenvano"), Root);
             AppDomain.CurrentDomain.SetData("DataDirectory", Path.Combine(Root, "App_Data"));
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
