@@ -5,7 +5,7 @@ using sydeZa;
 namespace selvaZa
 {
     /// <summary>
-    /// Static pass-through facade: every method forwards straight to DaoHangSerive and returns its
+    /// Static pass-through facade: every method forwards straight to DaoHangService and returns its
     /// result unchanged, adding no validation or caching.
     /// </summary>
     public class DaoHangManager
@@ -13,22 +13,22 @@ namespace selvaZa
 
         public static IList<DaoHang> get()
         {
-            return DaoHangSerive.get();
+            return DaoHangService.get();
         }
 
         public static int update(DaoHang hang)
         {
-            return DaoHangSerive.update(hang);
+            return DaoHangService.update(hang);
         }
 
         public static int del(int ID)
         {
-            return DaoHangSerive.del(ID);
+            return DaoHangService.del(ID);
         }
 
         public static int add(DaoHang hang)
         {
-            return DaoHangSerive.add(hang);
+            return DaoHangService.add(hang);
         }
     }
 }

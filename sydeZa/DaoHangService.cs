@@ -4,7 +4,7 @@ using ixdaTro;
 
 namespace sydeZa
 {
-   public class DaoHangSerive
+   public class DaoHangService
     {
          #region 查询所有导航菜单
        public static IList<DaoHang> get()
