@@ -22,9 +22,9 @@ namespace selvaZa
         /// Login lookup by id and password; the list is returned as is, so callers decide what an
         /// empty result means.
         /// </summary>
-        public static IList<Users> dl(String id,String pass)
+        public static IList<Users> login(String id,String pass)
         {
-            return UserService.dl(id,pass);
+            return UserService.login(id,pass);
         }
         public static IList<Users> select(int id)
         {

@@ -66,7 +66,7 @@ namespace sydeZa
 
             return help.ExecuteSql(sql);
         }
-        public static IList<Users> dl(string id,string pass)
+        public static IList<Users> login(string id,string pass)
         {
             OleDbHelper help = new OleDbHelper();
             IList<Users> li = new List<Users>();

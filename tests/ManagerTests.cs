@@ -53,9 +53,9 @@ namespace zenvano.Tests
         {
             Users owner = UserManager.select()[0];
             Assert.Equal("admin", UserManager.select(owner.UID).Single().UNID);
-            Assert.Equal(owner.UID, UserManager.dl("admin", "admin").Single().UID);
-            Assert.Empty(UserManager.dl("admin", "wrong"));
-            Assert.Empty(UserManager.dl("admin' or '1'='1", "x"));
+            Assert.Equal(owner.UID, UserManager.login("admin", "admin").Single().UID);
+            Assert.Empty(UserManager.login("admin", "wrong"));
+            Assert.Empty(UserManager.login("admin' or '1'='1", "x"));
 
             string hobby = owner.UHobby;
             owner.UHobby = "chess";

@@ -13,7 +13,7 @@ namespace zenvano.admin
         #region 登录
         protected void btnlogin_Click(object sender, EventArgs e)
         {
-            IList<Users> users = UserManager.dl(txtname.Text, txtpass.Text);
+            IList<Users> users = UserManager.login(txtname.Text, txtpass.Text);
             if (users.Count > 0)
             {
                 Session["user"] = users[0];
