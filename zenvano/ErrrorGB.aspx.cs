@@ -19,7 +19,7 @@ namespace zenvano
             
         }
 
-        private static Indexs NewMethod()
+        private static Indexs settings()
         {
             Indexs indexs = null;
             IList<Indexs> ili = IndexManager.select();
@@ -33,8 +33,7 @@ namespace zenvano
 
         public string error()
         {
-            Indexs indexs = NewMethod();
-            return indexs.cause.ToString();
+            return settings().cause;
         }
     }
 }

@@ -34,67 +34,57 @@ namespace zenvano
         #region 首页按钮用户信息
         public string email()
         {
-            Users Users = user();
-            return Users.UEmail;
+            return user().UEmail;
         }
 
         public string name()
         {
-            Users Users = user();
-            return Users.UName;
+            return user().UName;
         }
 
         public string sex()
         {
-            Users Users = user();
-            return Users.USex;
+            return user().USex;
         }
 
         public string Hobby()
         {
-            Users Users = user();
-            return Users.UHobby;
+            return user().UHobby;
         }
 
         public string qq()
         {
-            Users Users = user();
-            return Users.UQQ;
+            return user().UQQ;
         }
 
         public string image()
         {
-            Users Users = user();
-            return Users.UImage;
+            return user().UImage;
         }
 
         public string Remark()
         {
-            Users Users = user();
-            return Users.URemark;
+            return user().URemark;
         }
 
         public string msn()
         {
-            Users Users = user();
-            return Users.UMsn;
+            return user().UMsn;
         }
 
         public string url()
         {
-            Users Users = user();
-            return Users.UUrl;
+            return user().UUrl;
         }
         #endregion
 
         #region 背景音乐
         public string BGMusic()
         {
-            Indexs indexs = NewMethod();
-            return indexs.bgMusic;
+            return settings().bgMusic;
         }
 
-        private static Indexs NewMethod()
+        private static Indexs settings()
         {
             Indexs indexs = null;
             IList<Indexs> ili = IndexManager.select();
