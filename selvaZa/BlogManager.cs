@@ -20,13 +20,13 @@ namespace selvaZa
         /// <summary>
         /// Insert, update and delete return the data layer's int unchanged.
         /// </summary>
-        public static int insert(Blog log)
+        public static int insert(Blog blog)
         {
-            return BlogService.insert(log);
+            return BlogService.insert(blog);
         }
-        public static int update(Blog log)
+        public static int update(Blog blog)
         {
-            return BlogService.update(log);
+            return BlogService.update(blog);
         }
         public static int delete(int BID)
         {

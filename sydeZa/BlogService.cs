@@ -92,23 +92,23 @@ namespace sydeZa
         }
 
         //添加
-        public static int insert(Blog log) { 
+        public static int insert(Blog blog) { 
             OleDbHelper helper=new OleDbHelper();
             // TID is an int and goes inside quotes here, so the database has to convert the text
             // to a number; update writes it without quotes. BID is left out, so its value is
             // expected to come from the database.
-            string strsql = "insert into Blog(Btitle,Bauthor,Bconter,Burl,Bimage,TID) values('" + Quote(log.Btitle) + "','" + Quote(log.Bauthor) + "','" + Quote(log.Bconter) + "','" + Quote(log.Burl) + "','" + Quote(log.Bimage) + "','" + log.TID + "')";
+            string strsql = "insert into Blog(Btitle,Bauthor,Bconter,Burl,Bimage,TID) values('" + Quote(blog.Btitle) + "','" + Quote(blog.Bauthor) + "','" + Quote(blog.Bconter) + "','" + Quote(blog.Burl) + "','" + Quote(blog.Bimage) + "','" + blog.TID + "')";
             // Returns the ExecuteSql result, which for a single-row insert is expected to be 1.
             return helper.ExecuteSql(strsql);
         }
 
         //更新
-        public static int update(Blog log)
+        public static int update(Blog blog)
         {
             OleDbHelper helper=new OleDbHelper();
-            // Only the row whose BID matches log.BID changes, so a Blog that was never loaded or
+            // Only the row whose BID matches blog.BID changes, so a Blog that was never loaded or
             // stored (BID still 0) will likely match no row and the call returns 0.
-            string strsql = "update Blog set Btitle='" + Quote(log.Btitle) + "',Bauthor='" + Quote(log.Bauthor) + "',Bconter='" + Quote(log.Bconter) + "',Burl='" + Quote(log.Burl) + "',Bimage='" + Quote(log.Bimage) + "',TID=" + log.TID + " where BID=" + log.BID;
+            string strsql = "update Blog set Btitle='" + Quote(blog.Btitle) + "',Bauthor='" + Quote(blog.Bauthor) + "',Bconter='" + Quote(blog.Bconter) + "',Burl='" + Quote(blog.Burl) + "',Bimage='" + Quote(blog.Bimage) + "',TID=" + blog.TID + " where BID=" + blog.BID;
             return helper.ExecuteSql(strsql);
         }
 
