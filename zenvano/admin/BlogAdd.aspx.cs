@@ -40,21 +40,21 @@ namespace zenvano.admin
         protected void UploadBtnadd_Click(object sender, EventArgs e)
         {
 
-            string filemType = null; //文件此位置
+            string extension = null;
             string str = InputFile.Value;
             string filename = "";
             if (InputFile.Value != "")
             {
 
-                int i = str.LastIndexOf(".");
-                filemType = i < 0 ? "" : str.Substring(i).ToLowerInvariant();
-                filename = System.DateTime.Now.Ticks.ToString() + filemType;
+                int dot = str.LastIndexOf(".");
+                extension = dot < 0 ? "" : str.Substring(dot).ToLowerInvariant();
+                filename = System.DateTime.Now.Ticks.ToString() + extension;
             }
             else
             {
                 Response.Write("<script>alert('请选择需要上传的文件');location.href='BlogAdd.aspx'</script>");
             }
-            if (filemType == ".jpg" || filemType == ".gif" || filemType == ".png" || filemType == ".bmp")
+            if (extension == ".jpg" || extension == ".gif" || extension == ".png" || extension == ".bmp")
             {
                 try
                 {

@@ -31,14 +31,14 @@ namespace zenvano.admin
 
         protected void UploadButton_Click(object sender, EventArgs e)
         {
-            string filemType = null; //文件此位置
+            string clientName = null;
             string str = InputFile.Value;
             string filename = "";
             if (InputFile.Value != "")
             {
 
                 int l = str.LastIndexOf("\\");
-                filemType = str.Substring(l + 1);
+                clientName = str.Substring(l + 1);
 
                 try
                 { //上传文件
@@ -46,7 +46,7 @@ namespace zenvano.admin
                     {
                         String saveurl;
                         saveurl = Server.MapPath("~/myflie/"); //路径
-                        filename = System.IO.Path.GetFileName(filemType);
+                        filename = System.IO.Path.GetFileName(clientName);
                         string basePath = System.IO.Path.GetFullPath(saveurl).TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
                         string savePath = System.IO.Path.GetFullPath(System.IO.Path.Combine(basePath, filename));
                         if (filename == "" || !savePath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase))

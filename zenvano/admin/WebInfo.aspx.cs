@@ -80,7 +80,7 @@ namespace zenvano.admin
         #region 顶部图片上传事件
         protected void UploadButton_Click(object sender, EventArgs e)
         {
-            string FileName0 = null;
+            string extension = null;
             //得到上传文件的路径
             String my_FileName = this.InputFile.Value;
             string TimeName = "";
@@ -88,14 +88,14 @@ namespace zenvano.admin
             if (this.InputFile.Value != "")
             {
                 //得到上传文件的扩展名
-                int my_filename = my_FileName.LastIndexOf(".");
-                FileName0 = my_filename < 0 ? "" : my_FileName.Substring(my_filename).ToLowerInvariant();
+                int dot = my_FileName.LastIndexOf(".");
+                extension = dot < 0 ? "" : my_FileName.Substring(dot).ToLowerInvariant();
                 //根据系统时间设置文件名
-                TimeName = DateTime.Now.Ticks.ToString() + FileName0;
+                TimeName = DateTime.Now.Ticks.ToString() + extension;
             }
 
             //根据上传文件扩展名进行条件判断,上传相应的文件格式
-            if (FileName0 == ".jpg" || FileName0 == ".gif" || FileName0 == ".png" || FileName0 == ".bmp")
+            if (extension == ".jpg" || extension == ".gif" || extension == ".png" || extension == ".bmp")
             {
                 try
                 {
@@ -127,7 +127,7 @@ namespace zenvano.admin
         #region 背景图片上传
         protected void UploadBtnbj_Click(object sender, EventArgs e)
         {
-            string FileName0 = null;
+            string extension = null;
             //得到上传文件的路径
             String my_FileName = this.InputFilebj.Value;
             string TimeName = "";
@@ -135,14 +135,14 @@ namespace zenvano.admin
             if (this.InputFilebj.Value != "")
             {
                 //得到上传文件的扩展名
-                int my_filename = my_FileName.LastIndexOf(".");
-                FileName0 = my_filename < 0 ? "" : my_FileName.Substring(my_filename).ToLowerInvariant();
+                int dot = my_FileName.LastIndexOf(".");
+                extension = dot < 0 ? "" : my_FileName.Substring(dot).ToLowerInvariant();
                 //根据系统时间设置文件名
-                TimeName = DateTime.Now.Ticks.ToString() + FileName0;
+                TimeName = DateTime.Now.Ticks.ToString() + extension;
             }
 
             //根据上传文件扩展名进行条件判断,上传相应的文件格式
-            if (FileName0 == ".jpg" || FileName0 == ".gif" || FileName0 == ".png" || FileName0 == ".bmp")
+            if (extension == ".jpg" || extension == ".gif" || extension == ".png" || extension == ".bmp")
             {
                 try
                 {
@@ -176,7 +176,7 @@ namespace zenvano.admin
         #region 背景音乐上传
         protected void UploadBtnmusic_Click(object sender, EventArgs e)
         {
-            string FileName0 = null;
+            string extension = null;
             //得到上传文件的路径
             String my_FileName = this.InputFilemusic.Value;
             string TimeName = "";
@@ -184,14 +184,14 @@ namespace zenvano.admin
             if (this.InputFilemusic.Value != "")
             {
                 //得到上传文件的扩展名
-                int my_filename = my_FileName.LastIndexOf(".");
-                FileName0 = my_filename < 0 ? "" : my_FileName.Substring(my_filename).ToLowerInvariant();
+                int dot = my_FileName.LastIndexOf(".");
+                extension = dot < 0 ? "" : my_FileName.Substring(dot).ToLowerInvariant();
                 //根据系统时间设置文件名
-                TimeName = DateTime.Now.Ticks.ToString() + FileName0;
+                TimeName = DateTime.Now.Ticks.ToString() + extension;
             }
 
             //根据上传文件扩展名进行条件判断,上传相应的文件格式
-            if (FileName0 == ".mp3"||FileName0 == ".wma")
+            if (extension == ".mp3"||extension == ".wma")
             {
                 try
                 {
@@ -278,7 +278,7 @@ namespace zenvano.admin
 
         protected void UploadBtnico_Click(object sender, EventArgs e)
         {
-            string FileName0 = null;
+            string extension = null;
             //得到上传文件的路径
             String my_FileName = this.InputFileico.Value;
             string TimeName = "";
@@ -286,14 +286,14 @@ namespace zenvano.admin
             if (this.InputFileico.Value != "")
             {
                 //得到上传文件的扩展名
-                int my_filename = my_FileName.LastIndexOf(".");
-                FileName0 = my_filename < 0 ? "" : my_FileName.Substring(my_filename).ToLowerInvariant();
+                int dot = my_FileName.LastIndexOf(".");
+                extension = dot < 0 ? "" : my_FileName.Substring(dot).ToLowerInvariant();
                 //根据系统时间设置文件名
-                TimeName = DateTime.Now.Ticks.ToString() + FileName0;
+                TimeName = DateTime.Now.Ticks.ToString() + extension;
             }
 
             //根据上传文件扩展名进行条件判断,上传相应的文件格式
-            if (FileName0 == ".ico" )
+            if (extension == ".ico" )
             {
                 try
                 {

@@ -59,7 +59,7 @@ namespace zenvano.admin
         #region 上传图片
         protected void UploadButton_Click(object sender, EventArgs e)
         {
-            string FileName0 = null;
+            string extension = null;
             //得到上传文件的路径
             String my_FileName = this.InputFile.Value;
             string TimeName = "";
@@ -67,14 +67,14 @@ namespace zenvano.admin
             if (this.InputFile.Value != "")
             {
                 //得到上传文件的扩展名
-                int my_filename =my_FileName.LastIndexOf(".");
-                FileName0 = my_filename < 0 ? "" : my_FileName.Substring(my_filename).ToLowerInvariant();
+                int dot = my_FileName.LastIndexOf(".");
+                extension = dot < 0 ? "" : my_FileName.Substring(dot).ToLowerInvariant();
                 //根据系统时间设置文件名
-                TimeName = DateTime.Now.Ticks.ToString() + FileName0;
+                TimeName = DateTime.Now.Ticks.ToString() + extension;
             }
 
             //根据上传文件扩展名进行条件判断,上传相应的文件格式
-            if (FileName0 == ".jpg" || FileName0 == ".gif" || FileName0 == ".png" || FileName0 == ".bmp")
+            if (extension == ".jpg" || extension == ".gif" || extension == ".png" || extension == ".bmp")
             {
                 try
                 {
