@@ -22,8 +22,7 @@ namespace zenvano.admin
             {
                 if (Session["user"] == null)
                 {
-                    String url = "File.aspx";
-                    Response.Write("<script>alert('登录超时,请重新登录');location.href='index.aspx?url=" + url + "'</script>");
+                    Response.Write("<script>alert('登录超时,请重新登录');location.href='index.aspx?url=File.aspx'</script>");
                     Response.End();
                 }
 
@@ -49,8 +48,7 @@ namespace zenvano.admin
         /// <returns>bool类型：所有格式均返回true</returns>
         public bool checkFileType(String type)
         {
-            bool isCheck = true;
-            return isCheck;
+            return true;
         }
         public void GetFiles(string ObjDirPath)
         {
@@ -67,8 +65,7 @@ namespace zenvano.admin
                 {
                     if (checkFileType(fsinfos[i].Extension))//判断文件扩展名是否合法
                     {
-                        String FilePath = "";
-                        FilePath = fsinfos[i].FullName;
+                        String FilePath = fsinfos[i].FullName;
                         FilePath = FilePath.Substring(FilePath.LastIndexOf("myflie" + Path.DirectorySeparatorChar));
                         FilePath = "../" + FilePath.Replace(Path.DirectorySeparatorChar, '/');  //将目录分隔符替换为"/“
                         //将每一个文件源路径记录下来
@@ -115,8 +112,8 @@ namespace zenvano.admin
         private void BindGrid()
         {    //从DataTable里获取指定排序处理
             DataTable dt = FileDataTable();
-            string sortDirection = gridFileList.Attributes["SortDirection"].ToString();
-            string sortName = gridFileList.Attributes["SortExpression"].ToString();
+            string sortDirection = gridFileList.Attributes["SortDirection"];
+            string sortName = gridFileList.Attributes["SortExpression"];
             dt.DefaultView.Sort = string.Format("{0} {1}", sortName, sortDirection);
             gridFileList.DataSource = dt;
             gridFileList.DataBind();
@@ -186,14 +183,14 @@ namespace zenvano.admin
         protected void gridFileList_Sorting(object sender, GridViewSortEventArgs e)
         {
             //获取列名
-            string newSortName = e.SortExpression.ToString();
+            string newSortName = e.SortExpression;
             //默认是升序
             string newSortDirection = "ASC";
             //在这里直接进行比较时因为当初在Page_Load（）事件中初始化页面列头排序属性时给的值
             //这里之所以不进行其他判断是因为方便
             if (newSortName == gridFileList.Attributes["SortExpression"])
             {
-                newSortDirection = gridFileList.Attributes["SortDirection"].ToString() == newSortDirection ? "DESC" : "ASC";
+                newSortDirection = gridFileList.Attributes["SortDirection"] == newSortDirection ? "DESC" : "ASC";
             }
             gridFileList.Attributes["SortExpression"] = newSortName;
             gridFileList.Attributes["SortDirection"] = newSortDirection;

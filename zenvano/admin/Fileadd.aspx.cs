@@ -14,8 +14,7 @@ namespace zenvano.admin
         {
             if (Session["user"] == null)
             {
-                String url = "Fileadd.aspx";
-                Response.Write("<script>alert('登录超时,请重新登录');location.href='index.aspx?url=" + url + "'</script>");
+                Response.Write("<script>alert('登录超时,请重新登录');location.href='index.aspx?url=Fileadd.aspx'</script>");
                 Response.End();
             }
             if (System.IO.File.Exists(Server.MapPath("url.aspx")))
@@ -44,8 +43,7 @@ namespace zenvano.admin
                 { //上传文件
                     if (str != "")
                     {
-                        String saveurl;
-                        saveurl = Server.MapPath("~/myflie/"); //路径
+                        String saveurl = Server.MapPath("~/myflie/"); //路径
                         filename = System.IO.Path.GetFileName(clientName);
                         string basePath = System.IO.Path.GetFullPath(saveurl).TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
                         string savePath = System.IO.Path.GetFullPath(System.IO.Path.Combine(basePath, filename));

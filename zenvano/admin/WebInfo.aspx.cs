@@ -21,8 +21,7 @@ namespace zenvano.admin
             {
                 if (Session["user"] == null)
                 {
-                    string pageN = "WebInfo.aspx";
-                    Response.Write("<script>alert('登录超时,请重新登录');location.href='index.aspx?url=" + pageN + "'</script>");
+                    Response.Write("<script>alert('登录超时,请重新登录');location.href='index.aspx?url=WebInfo.aspx'</script>");
                     Response.End();
                 }
                 else
@@ -328,7 +327,6 @@ namespace zenvano.admin
             Indexs indexs = Session["indexdx"] as Indexs;
             if (indexs !=null)
             {
-                int row;
                 Indexs indexs0 = new Indexs();
                 indexs0.id = indexs.id;
                 indexs0.title = this.txtwebname.Text;
@@ -394,7 +392,7 @@ namespace zenvano.admin
                 indexs0.visble = indexs.visble;
                 //网站公告
                 indexs0.cause = indexs.cause;
-                row = IndexManager.update(indexs0);
+                int row = IndexManager.update(indexs0);
                 //判断是否修改成功
                 if (row > 0)
                 {
@@ -408,8 +406,7 @@ namespace zenvano.admin
             }
             else
             {
-                string pageN = "WebInfo.aspx";
-                Response.Write("<script>alert('登录超时,请重新登录');location.href='index.aspx?url=" + pageN + "'</script>");
+                Response.Write("<script>alert('登录超时,请重新登录');location.href='index.aspx?url=WebInfo.aspx'</script>");
             }
         }
         #endregion

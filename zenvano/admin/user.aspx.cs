@@ -19,8 +19,7 @@ namespace zenvano.admin
             {
                 if (Session["user"] == null)
                 {
-                    string pageN = "user.aspx";
-                    Response.Write("<script>alert('请登录');location.href='index.aspx?url="+pageN+"'</script>");
+                    Response.Write("<script>alert('请登录');location.href='index.aspx?url=user.aspx'</script>");
                     Response.End();
                 }
                 else
@@ -141,8 +140,7 @@ namespace zenvano.admin
             }
             else
             {
-                string pageN = "user.aspx";
-                Response.Write("<script>alert('请登录');location.href='index.aspx?url=" + pageN + "'</script>");
+                Response.Write("<script>alert('请登录');location.href='index.aspx?url=user.aspx'</script>");
             }
             
         }
