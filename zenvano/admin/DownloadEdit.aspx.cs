@@ -17,7 +17,7 @@ namespace zenvano.admin
         }
         #endregion
         #region 事件
-        #region 修改engdelete
+        #region 修改删除
         protected void DataList1_ItemCommand(object source, DataListCommandEventArgs e)
         {
             if (e.CommandName == "del")
