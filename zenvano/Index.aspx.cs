@@ -24,12 +24,12 @@ namespace zenvano
         public Users user()
         {
             IList<Users> ils = UserManager.select();
-            Users Users = null;
+            Users owner = null;
             if (ils!=null)
             {
-                Users = ils[0];
+                owner = ils[0];
             }
-            return Users;
+            return owner;
         }
         #region 首页按钮用户信息
         public string email()
